@@ -401,13 +401,13 @@ namespace WURDZ
 			{
 				// Clearing reuses this path after deleting the file, so labels that are already
 				// showing scores have to be blanked here.
-				foreach(Label strName in NamesList)
+				foreach(Label lblName in NamesList)
 				{
-					strName.Text = "";
+					lblName.Text = "";
 				}
-				foreach(Label intScore in ScoresList)
+				foreach(Label lblScore in ScoresList)
 				{
-					intScore.Text = "";	
+					lblScore.Text = "";	
 				}
 				return;
 			}
@@ -438,15 +438,15 @@ namespace WURDZ
 				// The score is stored as a string, not an Int32. Text that is not a number makes
 				// this throw.
 				intTempScore = Convert.ToInt32(BinFileReader.ReadString());
-				Label DisplayName;
+				Label DisplayLabel;
 				// Records fill slots from the bottom up, so the last record in the file shows in
 				// the top row. With three records, the first goes to slot 2 and the third to slot
 				// 0. The file must therefore hold scores in rising order for the list to show best
 				// first.
-				DisplayName = (Label) NamesList[inthsCount-i];
-				DisplayName.Text = strTempName;
-				DisplayName = (Label) ScoresList[inthsCount-i];
-				DisplayName.Text = intTempScore.ToString();
+				DisplayLabel = (Label) NamesList[inthsCount-i];
+				DisplayLabel.Text = strTempName;
+				DisplayLabel = (Label) ScoresList[inthsCount-i];
+				DisplayLabel.Text = intTempScore.ToString();
 			}
 			BinFileReader.Close();
 		}
